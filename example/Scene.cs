@@ -1,0 +1,17 @@
+using System.Reflection;
+using UnityEngine;
+
+var ads = new GameObject ("Ads").AddComponent<AdsManager> ();
+typeof (AdsManager).GetField ("UnityGameID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue (ads, "1234567");
+ads.AdMobBannerID = "ca-app-pub-3940256099942544/6300978111";
+ads.AdMobInterstitialID = "ca-app-pub-3940256099942544/1033173712";
+ads.SendMessage ("Awake");
+ads.SendMessage ("Start");
+new GameObject ("Level").AddComponent<AdShowManager> ().SendMessage ("Start");
+MonoBehaviour.Tick (2);
+var replace = new GameObject ("Ragdoll", new GameObject ("Enemy")).AddComponent<AS_RagdollReplace> ();
+replace.gameObject.AddComponent<AudioSource> ();
+replace.deathSounds = [new AudioClip { name = "death1" }, new AudioClip { name = "death2" }];
+replace.SendMessage ("Start");
+Debug.Log ("LootAtObject: " + replace.LootAtObject.name);
+AdsManager.Instance.Show_Unity_Admob ();
