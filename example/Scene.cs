@@ -3,8 +3,6 @@ using UnityEngine;
 
 var ads = new GameObject ("Ads").AddComponent<AdsManager> ();
 typeof (AdsManager).GetField ("UnityGameID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue (ads, "1234567");
-ads.AdMobBannerID = "ca-app-pub-3940256099942544/6300978111";
-ads.AdMobInterstitialID = "ca-app-pub-3940256099942544/1033173712";
 ads.SendMessage ("Awake");
 ads.SendMessage ("Start");
 new GameObject ("Level").AddComponent<AdShowManager> ().SendMessage ("Start");

@@ -53,6 +53,7 @@ public class AdsManager : MonoBehaviour
 	//show admob
 	public void RequestBanner ()
 	{	
+		bannerView?.Destroy ();
 		bannerView = new BannerView (AdMobBannerID, AdSize.SmartBanner, AdPosition.Bottom); //AdMobBannerID = admob id for banner ad
 		this.bannerView.LoadAd (adRequest);	
 		this.bannerView.Show ();
@@ -68,7 +69,7 @@ public class AdsManager : MonoBehaviour
 	public void ShowAdmobInterstitial ()
 	{  
 		//if insterstitial ad not loaded or failed
-		if (this.interstitialAd == null) {
+		if (this.interstitialAd == null || !this.interstitialAd.IsLoaded ()) {
 			RequestInterstitial ();
 		}
 		//if insterstitial ad is loaded then show

@@ -19,6 +19,7 @@ public class BannerView (string adUnitId, AdSize size, AdPosition position)
 	bool loaded;
 	public void LoadAd (AdRequest request) => loaded = request != null;
 	public void Show () { if (loaded) Debug.Log ($"AdMob banner {adUnitId} shown at {position}"); }
+	public void Destroy () => Debug.Log ("AdMob banner destroyed");
 }
 
 public class InterstitialAd (string adUnitId)
@@ -26,5 +27,5 @@ public class InterstitialAd (string adUnitId)
 	bool loaded;
 	public void LoadAd (AdRequest request) => loaded = request != null;
 	public bool IsLoaded () => loaded;
-	public void Show () => Debug.Log ($"AdMob interstitial {adUnitId} shown");
+	public void Show () { loaded = false; Debug.Log ($"AdMob interstitial {adUnitId} shown"); }
 }

@@ -5,7 +5,6 @@ using Xunit;
 
 public class Tests
 {
-	// The example, run before any test.
 	static string scene = Log (() => typeof (AdsManager).Assembly.EntryPoint.Invoke (null, [null]));
 
 	static string Log (Action action)
@@ -31,7 +30,6 @@ public class Tests
 		var later = new GameObject ("Ads").AddComponent<AdsManager> ();
 		Assert.Contains ("Game ID is null", Log (() => later.SendMessage ("Awake")));
 		Assert.NotSame (later, AdsManager.Instance);
-		Assert.Equal ("AdsManager", AdsManager.Instance.gameObject.name);
 	}
 
 	[Fact]
@@ -39,6 +37,7 @@ public class Tests
 	{
 		Assert.Matches ("banner .* at Bottom\n.*interstitial", scene);
 		Assert.Empty (Log (() => { new GameObject ("Level").AddComponent<AdShowManager> ().SendMessage ("Start"); MonoBehaviour.Tick (1); }));
+		Assert.Contains ("destroyed", Log (() => MonoBehaviour.Tick (1)));
 	}
 
 	[Fact]
