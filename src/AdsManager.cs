@@ -68,11 +68,11 @@ public class AdsManager : MonoBehaviour
 
 	public void ShowAdmobInterstitial ()
 	{  
-		//if insterstitial ad not loaded or failed
+		//if interstitial ad not loaded or failed
 		if (this.interstitialAd == null || !this.interstitialAd.IsLoaded ()) {
 			RequestInterstitial ();
 		}
-		//if insterstitial ad is loaded then show
+		//if interstitial ad is loaded then show
 		if (this.interstitialAd.IsLoaded ()) {
 			this.interstitialAd.Show ();
 		}	
